@@ -1,0 +1,4 @@
+/// <summary>
+/// Names a single camera axis for constraint settings.
+/// </summary>
+public enum ConstraintAxis { X, Y, Z };

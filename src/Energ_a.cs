@@ -1,0 +1,46 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Enegía : MonoBehaviour {
+	public float a;
+
+	public virtual void Start(){
+		// Scales the inset to the 800x480 design size; each field is written back separately
+		// because pixelInset returns a copy.
+		float s1 = Screen.width*GetComponent<GUITexture>().pixelInset.width/(800);
+		Rect r1 = GetComponent<GUITexture>().pixelInset;
+		r1.width=s1;
+		GetComponent<GUITexture>().pixelInset=r1;
+
+		float s2 = Screen.height*GetComponent<GUITexture>().pixelInset.height/(480);
+		Rect r2 = GetComponent<GUITexture>().pixelInset;
+		r2.height=s2;
+		GetComponent<GUITexture>().pixelInset=r2;
+
+		float s3 = GetComponent<GUITexture>().pixelInset.x * Screen.width/(800);
+		Rect r3 = GetComponent<GUITexture>().pixelInset;
+		r3.x=s3;
+		GetComponent<GUITexture>().pixelInset=r3;
+
+		float s4 = GetComponent<GUITexture>().pixelInset.y * Screen.height/(480);
+		Rect r4 = GetComponent<GUITexture>().pixelInset;
+		r4.y=s4;
+		GetComponent<GUITexture>().pixelInset=r4;
+
+		// Keeps the full scaled width, which maps to energy 288.
+		a = GetComponent<GUITexture>().pixelInset.width;
+	}
+
+	public virtual void Update(){
+		// Clamps negative energy to zero so the bar width never goes negative.
+		if(ANIMA.Energia<=0) ANIMA.Energia=0;
+
+		// Width is proportional to energy over 288, so with a = 200 and energy 144 the bar is 100
+		// wide; energy above 288 makes it wider than full.
+		float s1 = (a*ANIMA.Energia/(288));
+
+		Rect r1 = GetComponent<GUITexture>().pixelInset;
+		r1.width=s1;
+		GetComponent<GUITexture>().pixelInset=r1;
+	}
+}

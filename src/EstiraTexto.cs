@@ -1,0 +1,62 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class EstiraTexto : MonoBehaviour {
+	
+	private int i;
+	
+	/// <summary>
+	/// Font size scales with width only, so 20 at 800 wide becomes 40 at 1600; integer division
+	/// drops fractions.
+	/// </summary>
+	public virtual void Start () {
+		((GUIText)GetComponent(typeof(GUIText))).fontSize = Screen.width * ((GUIText)GetComponent(typeof(GUIText))).fontSize / 800;
+		
+		Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+		offset.x = offset.x * Screen.width / 800;
+		((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+		
+		offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+		offset.y = offset.y * Screen.height / 480;
+		((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+	}
+	
+	public virtual void Update () {
+		// Clearing the text every frame hides the tip while tips are disabled.
+		if(!ANIMA.Texto) ((GUIText)GetComponent(typeof(GUIText))).text = "";
+		else
+		{
+			// ANIMA.zi stays true once set here, so while tips stay enabled only one tip is
+			// chosen, not one per frame.
+			if(!ANIMA.zi)
+			{
+				ANIMA.zi = true;
+				StartCoroutine(lectura());
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Picks one of seven tips; Random.Range with ints excludes the upper bound, so 7 yields 0 to
+	/// 6, one per branch below.
+	/// </summary>
+	public virtual IEnumerator lectura () {
+		i = UnityEngine.Random.Range(0,7);
+		
+		if(i == 0) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones ROJAS para incrementar la velocidad unos segundos.";
+		if(i == 1) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones VERDES para incrementar la altura de los saltos unos segundos.";
+		if(i == 2) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones AZULES para recuperar la energia por completo.";
+		if(i == 3) ((GUIText)GetComponent(typeof(GUIText))).text = "Las Monedas y los Diamantes los puedes vender en la Tienda Runner para obtener MEJORAS.";
+		if(i == 4) ((GUIText)GetComponent(typeof(GUIText))).text = "Llega a la Meta con el máximo de energía, obtendrás más monedas extras.";
+		if(i == 5) ((GUIText)GetComponent(typeof(GUIText))).text = "Cada POCIÓN que compres, podrás usarla cuando quieras durante la carrera.";
+		if(i == 6) ((GUIText)GetComponent(typeof(GUIText))).text = "Corre sin mirar atrás antes de que te de caza el CENTINELA de cada Nivel.";
+		
+		// The wait ends the coroutine after five seconds.
+		yield return new WaitForSeconds(5);
+	}
+	
+	public virtual void Main () {
+		
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Terrain feature kinds a displacement object can produce.
+/// </summary>
+public enum FeatureType
+{
+	Mountains,
+	Hills,
+	Plateaus,
+}

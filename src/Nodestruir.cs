@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Nodestruir : MonoBehaviour {
+	static public	bool no;
+
+
+	
+	public	void Start () {
+	
+	}
+	
+	
+	public	void Update () {
+		// The static flag means only the first instance that updates plays its audio and survives
+		// scene loads.
+		if (no == false) {
+			gameObject.GetComponent<AudioSource>().Play();
+			DontDestroyOnLoad(this.gameObject);
+			no= true;
+		}
+	} 
+}
