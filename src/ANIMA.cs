@@ -1,0 +1,56 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// The player's script. Its static fields are the game's shared state, read and written by the
+/// other scripts.
+/// </summary>
+[System.Serializable]
+public class ANIMA : MonoBehaviour {
+
+	public static bool Action;
+	public static bool Atras;
+	public static bool Back;
+	public static bool Carga;
+	public static bool Cargar;
+	public static bool Col;
+	public static bool Comenzar;
+	public static bool Demo;
+	public static bool MUSICA;
+	public static bool Muerte;
+	public static bool NoPoteri;
+	public static bool Parar;
+	public static bool Pausar;
+	public static bool Reint;
+	public static bool Reset;
+	public static bool Rolls;
+	public static bool Salvar;
+	public static bool Texto;
+	public static bool zi;
+
+	public static int CEnergia;
+	public static int CRun;
+	public static int CSalto;
+	public static int Coin;
+	public static int CoinTempo;
+	public static int Diamante;
+	public static int DiamanteTempo;
+	public static int MOV;
+	public static int PEscudo;
+	public static int PRun;
+	public static int PSalto;
+	public static int RunPocion;
+	public static int SaltoPocion;
+	public static int Salvado;
+	public static int VitalPocion;
+	public static int total;
+
+	// 288 is the full energy bar.
+	public static float Energia = 288;
+	public static float EnegiaTempo;
+
+	// One entry per level slot, 0 to 26 as Carga loads them; 1 marks a finished level.
+	public static int[] Escenas = new int[27];
+
+	public static string Tiempo;
+}
