@@ -53,4 +53,38 @@ public class ANIMA : MonoBehaviour {
 	public static int[] Escenas = new int[27];
 
 	public static string Tiempo;
+
+	private bool Vital;
+	private bool Rodando;
+
+	// After every Update, so that a potion's 2 s start no later than UsaPocion shows it: an energy
+	// potion is back at 0 before UsaPocion's effect ends and could start it again.
+	public void LateUpdate () {
+		// A taken run or jump potion (1) starts its effect (2), which UsaPocion shows for 2 s.
+		if (RunPocion == 1) {
+			RunPocion = 2;
+			StartCoroutine (Espera (2, () => RunPocion = 0));
+		}
+		if (SaltoPocion == 1) {
+			SaltoPocion = 2;
+			StartCoroutine (Espera (2, () => SaltoPocion = 0));
+		}
+		// An energy potion refills the bar at once and stays 1 while UsaPocion shows it; at 0 the
+		// next one can be taken.
+		if (VitalPocion == 1 && !Vital) {
+			Vital = true;
+			Energia = 288;
+			StartCoroutine (Espera (2, () => { VitalPocion = 0; Vital = false; }));
+		}
+		// A roll lasts one second.
+		if (Rolls && !Rodando) {
+			Rodando = true;
+			StartCoroutine (Espera (1, () => { Rolls = false; Rodando = false; }));
+		}
+	}
+
+	public IEnumerator Espera (float tiempo, System.Action fin) {
+		yield return new WaitForSeconds (tiempo);
+		fin ();
+	}
 }
