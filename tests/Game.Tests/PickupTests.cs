@@ -3,15 +3,6 @@ using Xunit;
 
 public class PickupTests
 {
-    // A race with the player, who has a box collider, at the start.
-    static ANIMA Race()
-    {
-        World.Reset("A");
-        ANIMA player = World.Add<ANIMA>("Player");
-        player.gameObject.AddComponent<BoxCollider>();
-        return player;
-    }
-
     // Something with a box collider this far ahead of the player, and its hidden particle object.
     static T Ahead<T>(string name, float z) where T : Component, new()
     {
@@ -34,7 +25,7 @@ public class PickupTests
     [Fact]
     public void PlayerRunningIntoPickupsCountsEachOnce()
     {
-        ANIMA player = Race();
+        ANIMA player = World.Race();
         Coin coin = Ahead<Coin>("Coin", 3);
         Dyamond dyamond = Ahead<Dyamond>("Dyamond", 3);
         VitalPocion vital = Ahead<VitalPocion>("VitalPocion", 3);
@@ -64,7 +55,7 @@ public class PickupTests
     [Fact]
     public void ReachingTheGoalMarksTheLevelAndShowsTheTotalInTT()
     {
-        ANIMA player = Race();
+        ANIMA player = World.Race();
         LosaControl goal = Ahead<LosaControl>("Meta", 2);
         goal.IDEscena = 1;
         ANIMA.CoinTempo = 3;
@@ -91,7 +82,7 @@ public class PickupTests
     [Fact]
     public void TouchingADeadlyObjectEndsTheRunBackInTheMenu()
     {
-        ANIMA player = Race();
+        World.Race();
         Ahead<Colision>("Pinchos", 0);
         Persigue chaser = Ahead<Persigue>("Centinela", -5);
         chaser.Velocidad = 3;

@@ -6,9 +6,7 @@ public class PotionTests
     // The race's potion pads, their stocks' Botones, the player and the three UsaPocion effects.
     static Botones Race()
     {
-        World.Reset("A");
-        ANIMA player = World.Add<ANIMA>("Player");
-        player.gameObject.AddComponent<BoxCollider>();
+        World.Race();
         Botones botones = World.Add<Botones>("Botones");
         botones.BEnergian = World.Pad("BPocionEnergia", 0).gameObject;
         botones.BRun = World.Pad("BPocionRun", 100).gameObject;
@@ -89,9 +87,8 @@ public class PotionTests
     [Fact]
     public void RollTurnsTheBoxColliderOffUntilItEnds()
     {
-        World.Reset("A");
-        ANIMA player = World.Add<ANIMA>("Player");
-        BoxCollider box = player.gameObject.AddComponent<BoxCollider>();
+        ANIMA player = World.Race();
+        BoxCollider box = player.GetComponent<BoxCollider>();
         player.gameObject.AddComponent<Roll>();
         CharacterController rig = player.gameObject.AddComponent<CharacterController>();
         rig.isGrounded = true;

@@ -46,9 +46,9 @@ public class SceneryTests
     [Fact]
     public void ObstaclesActOnWhatTouchesThem()
     {
-        World.Reset("A");
-        World.Add<ANIMA>("Player").gameObject.AddComponent<BoxCollider>().size = new Vector3(6, 1, 1);
-        GameObject.Find("Player").transform.position = new Vector3(0, 0, -11);
+        ANIMA player = World.Race();
+        player.GetComponent<BoxCollider>().size = new Vector3(6, 1, 1);
+        player.transform.position = new Vector3(0, 0, -11);
         CaminRex rex = Touching<CaminRex>("CaminRex", -2.5f, 0);
         rex.gameObject.AddComponent<Animator>();
         BajaRock rock = Touching<BajaRock>("BajaRock", 2.5f, -0.5f);

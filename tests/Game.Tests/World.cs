@@ -32,6 +32,15 @@ static class World
         typeof(Joystick).GetField("enumeratedJoysticks", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
     }
 
+    // A race level with the player, its ANIMA and box collider, at the start.
+    public static ANIMA Race()
+    {
+        Reset("A");
+        ANIMA player = Add<ANIMA>("Player");
+        player.gameObject.AddComponent<BoxCollider>();
+        return player;
+    }
+
     public static T Add<T>(string name) where T : Component, new()
     {
         return new GameObject(name).AddComponent<T>();
