@@ -56,6 +56,26 @@ public class ANIMA : MonoBehaviour {
 
 	private bool Vital;
 	private bool Rodando;
+	private float Segundos;
+
+	// A race begins here. One left during a potion's effect or a roll ended it before their
+	// coroutines did, so their locks are cleared.
+	public void Start () {
+		NoPoteri = false;
+		RunPocion = SaltoPocion = VitalPocion = 0;
+		Rolls = false;
+	}
+
+	// The race's time, on scaled time so that a pause stops it, as "m:ss".
+	public void Update () {
+		Segundos += Time.deltaTime;
+		Tiempo = (int) Segundos / 60 + ":" + ((int) Segundos % 60).ToString ("00");
+	}
+
+	// Col_Orb has no trigger of its own: touching an orb sets Col, which makes it flash.
+	public void OnTriggerStay (Collider other) {
+		if (other.GetComponent<Col_Orb> () != null) Col = true;
+	}
 
 	// After every Update, so that a potion's 2 s start no later than UsaPocion shows it: an energy
 	// potion is back at 0 before UsaPocion's effect ends and could start it again.

@@ -61,7 +61,7 @@ public class PickupTests
         ANIMA.CoinTempo = 3;
         ANIMA.Coin = 40;
         ANIMA.DiamanteTempo = 2;
-        World.Run(0.1f);
+        World.Run(64);
 
         player.transform.position = new Vector3(0, 0, 1.5f);
         World.Run(0.1f);
@@ -74,9 +74,10 @@ public class PickupTests
         Assert.Equal(8, ANIMA.total);
         Assert.Equal("TT", Application.loadedLevelName);
         GUIText total = Text<MuestraMonedas>("Total"), coins = Text<MuestraMonedasT>("Monedas");
-        GUIText diamonds = Text<MuestraDiamantes>("Diamantes");
+        GUIText diamonds = Text<MuestraDiamantes>("Diamantes"), time = Text<MuestraTiempo>("Tiempo");
         World.Run(World.Frame);
-        Assert.Equal(new[] { "8", "40", "2" }, new[] { total.text, coins.text, diamonds.text });
+        // 64 s, 0.1 s on the goal and the 1 s fade.
+        Assert.Equal(new[] { "8", "40", "2", "1:05" }, new[] { total.text, coins.text, diamonds.text, time.text });
     }
 
     [Fact]

@@ -7,6 +7,11 @@ public class PotionTests
     static Botones Race()
     {
         World.Race();
+        return Potions();
+    }
+
+    static Botones Potions()
+    {
         Botones botones = World.Add<Botones>("Botones");
         botones.BEnergian = World.Pad("BPocionEnergia", 0).gameObject;
         botones.BRun = World.Pad("BPocionRun", 100).gameObject;
@@ -67,6 +72,27 @@ public class PotionTests
         Assert.Equal(0, ANIMA.RunPocion + ANIMA.SaltoPocion);
         Assert.False(GameObject.Find("BPocionRun"));
         Assert.True(GameObject.Find("BPocionSalto"));
+    }
+
+    [Fact]
+    public void ARaceLeftByDeathDuringAnEffectLeavesNoLockForTheNext()
+    {
+        Race();
+        ANIMA.CSalto = 1;
+        ANIMA.CRun = 1;
+        World.Tap("BPocionSalto", 0.2f);
+        World.Add<Colision>("Pinchos").gameObject.AddComponent<BoxCollider>();
+        World.Run(1.5f);
+        Assert.Equal("Menu", Application.loadedLevelName);
+
+        Application.LoadLevel("A");
+        World.Run(World.Frame);
+        World.Add<ANIMA>("Player").gameObject.AddComponent<BoxCollider>();
+        Potions();
+        World.Tap("BPocionRun", 0);
+        Assert.Equal(1, Shown(Effect("Run"), 3));
+        Assert.Equal(0, ANIMA.CRun);
+        Assert.Equal(0, Shown(Effect("Salto"), 3));
     }
 
     [Fact]

@@ -70,12 +70,14 @@ public class SceneryTests
     [Fact]
     public void EffectsFlipFlashFadeAnimateRollAndExpire()
     {
-        World.Reset("A");
+        ANIMA player = World.Race();
         SpriteRenderer sprite = World.Add<SpriteRenderer>("RotateSprite");
         sprite.gameObject.AddComponent<RotateSprite>();
         Renderer orb = World.Add<Renderer>("Orb");
         AudioSource orbSound = orb.gameObject.AddComponent<AudioSource>();
         orb.gameObject.AddComponent<Col_Orb>();
+        orb.gameObject.AddComponent<BoxCollider>().transform.position = new Vector3(10, 0, 0);
+        World.Add<BoxCollider>("Roca").transform.position = new Vector3(10, 0, 0);
         Renderer blink = World.Add<Renderer>("Parapdeo");
         blink.gameObject.AddComponent<Parapdeo>().COL = 0.3f;
         Animator[] animators = { World.Add<Animator>("Parapdeo2"), World.Add<Animator>("MovRND"), World.Add<Animator>("Luz") };
@@ -90,10 +92,14 @@ public class SceneryTests
         Input.acceleration = new Vector3(1, 0, 0);
         World.Add<BL_DeadTime>("Blood").deadTime = 0.5f;
         World.Add<DeadTime>("Dead").deadTime = 0.5f;
-        ANIMA.Col = true;
 
-        bool flipped = false;
-        for (int i = 0; i < 6; i++)
+        // A random delay may be 0 s, so the animators are off only in the first frame.
+        World.Run(World.Frame);
+        Assert.False(animators[0].enabled || animators[1].enabled);
+        Assert.False(ANIMA.Col || orbSound.isPlaying);
+        player.transform.position = orb.transform.position;
+        bool flipped = sprite.flipY;
+        for (int i = 0; i < 5; i++)
         {
             World.Run(World.Frame);
             flipped |= sprite.flipY;
@@ -102,9 +108,9 @@ public class SceneryTests
         Assert.InRange(orb.material.color.r, 4.5f, 5);
         Assert.True(orbSound.isPlaying);
         Assert.Equal(0.3f, blink.material.color.a);
-        Assert.False(animators[0].enabled || animators[1].enabled);
         Assert.True(GameObject.Find("Blood") && GameObject.Find("Dead"));
 
+        player.transform.position = Vector3.zero;
         World.Run(4.2f);
         Assert.False(ANIMA.Col);
         Assert.True(animators[0].enabled && animators[1].enabled && animators[2].enabled);
