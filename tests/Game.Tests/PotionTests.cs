@@ -87,7 +87,7 @@ public class PotionTests
 
         Application.LoadLevel("A");
         World.Run(World.Frame);
-        World.Add<ANIMA>("Player").gameObject.AddComponent<BoxCollider>();
+        World.Player();
         Potions();
         World.Tap("BPocionRun", 0);
         Assert.Equal(1, Shown(Effect("Run"), 3));

@@ -36,6 +36,12 @@ static class World
     public static ANIMA Race()
     {
         Reset("A");
+        return Player();
+    }
+
+    // The player, its ANIMA and box collider, as a race level holds it.
+    public static ANIMA Player()
+    {
         ANIMA player = Add<ANIMA>("Player");
         player.gameObject.AddComponent<BoxCollider>();
         return player;
