@@ -128,5 +128,15 @@ public class PotionTests
         World.Run(0.6f);
         Assert.False(ANIMA.Rolls);
         Assert.True(box.enabled);
+
+        // A race left mid-roll does not start the next one rolling.
+        World.Tap("RightJoystickROll", 0.5f);
+        Application.LoadLevel("A");
+        World.Run(World.Frame);
+        box = World.Player().GetComponent<BoxCollider>();
+        box.gameObject.AddComponent<Roll>();
+        World.Run(World.Frame);
+        Assert.False(ANIMA.Rolls);
+        Assert.True(box.enabled);
     }
 }
