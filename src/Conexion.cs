@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using UnityEngine;
 using System.Collections;
+using System.Threading.Tasks;
 public class Conexion :MonoBehaviour
 {
 
@@ -22,12 +23,11 @@ public class Conexion :MonoBehaviour
 		Stream	stream = null;
 		try {
 			// Any failure to open the stream, whether thrown or a timeout, lands in the catch. The
-			// overlay and bot then stay visible until a later check succeeds.
+			// overlay and bot then stay visible until a later check succeeds. The check runs off the
+			// main thread, so the game runs on while it waits; Update shows the bot.
 			client = new WebClient (); stream = client.OpenRead ("http://www.connectivity-check.example/"); NETs = true;
-			bot.SetActive(false);
 			return	true;
 		}  catch (Exception) { NETs = false; 
-		bot.SetActive(true);
 			return	false;
 		} finally { 
 			if (client != null) client.Dispose (); if (stream != null) stream.Dispose (); 
@@ -40,9 +40,10 @@ public class Conexion :MonoBehaviour
 		bool	a;
 		a = true;
 		StartCoroutine (conect());
+		bot.SetActive (!NETs);
 		
 		if (Reini == a) {
-			CheckForInternetConnection ();
+			Task.Run (() => CheckForInternetConnection ());
 			Reini= false;
 		}
 		
@@ -89,7 +90,8 @@ public class Conexion :MonoBehaviour
 		
 		con = true;
 		
-		CheckForInternetConnection ();
+		Task check = Task.Run (() => CheckForInternetConnection ());
+		while (!check.IsCompleted) yield return null;
 		yield return new WaitForSeconds (40);
 		
 		

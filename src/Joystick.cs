@@ -611,9 +611,11 @@ public class Joystick : MonoBehaviour
         if (this.gameObject.name == "SaveBif") ANIMA.Salvado = 13;
         if (this.gameObject.name == "Save13Aztecas") ANIMA.Salvado = 14;
         if (this.gameObject.name == "SaveAANewYork") ANIMA.Salvado = 15;
+        if (this.gameObject.name == "Save14Sevilla") ANIMA.Salvado = 16;
         if (this.gameObject.name == "SaveBBEspacio1") ANIMA.Salvado = 17;
         if (this.gameObject.name == "SaveCCEspacio2") ANIMA.Salvado = 18;
         if (this.gameObject.name == "SaveMarte1") ANIMA.Salvado = 19;
+        if (this.gameObject.name == "SaveMarte2") ANIMA.Salvado = 20;
         if (this.gameObject.name == "SavePlaneta1") ANIMA.Salvado = 21;
         if (this.gameObject.name == "SavePlaneta2") ANIMA.Salvado = 22;
         if (this.gameObject.name == "SaveMazmorra") ANIMA.Salvado = 23;

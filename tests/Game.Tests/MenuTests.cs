@@ -86,12 +86,11 @@ public class MenuTests
     public void SaveMapsEachSavePointToItsSlot()
     {
         string[] names = { "SaveA", "SaveB", "Save1.1", "Save1.2", "Save2", "Save3", "Save4", "Save5", "Save6", "Save7", "SaveC", "SaveD",
-            "Save12Francia", "SaveBif", "Save13Aztecas", "SaveAANewYork", null, "SaveBBEspacio1", "SaveCCEspacio2", "SaveMarte1", null,
+            "Save12Francia", "SaveBif", "Save13Aztecas", "SaveAANewYork", "Save14Sevilla", "SaveBBEspacio1", "SaveCCEspacio2", "SaveMarte1", "SaveMarte2",
             "SavePlaneta1", "SavePlaneta2", "SaveMazmorra", "SaveHielo", "SaveBosque", "SaveX" };
         World.Reset("Menu");
         for (int slot = 0; slot < names.Length; slot++)
         {
-            if (names[slot] == null) continue;
             ANIMA.Salvado = -1;
             World.Pad(names[slot]).Save().MoveNext();
             Assert.Equal(slot, ANIMA.Salvado);

@@ -1,3 +1,10 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -59,26 +66,63 @@ public class SceneTests
     [Fact]
     public void OfflineConnectionCheckShowsTheBotAndConnectingAndRunsAgainOnConect()
     {
-        World.Reset("Menu");
-        Conexion conexion = World.Add<Conexion>("Conexion");
-        conexion.guiStyle = new GUIStyle();
-        conexion.bot = World.Hidden("bot");
-        Conexion.NETs = true;
-        World.Pad("CONECT");
-        World.Run(World.Frame);
-        Assert.False(Conexion.NETs);
-        Assert.True(conexion.bot.activeSelf);
-        Assert.Equal(new[] { "CONNECTING...", "CONNECTING..." }, GUI.drawn.ConvertAll(d => d.Value));
-        Assert.Equal(60, conexion.guiStyle.fontSize);
+        // A local proxy stands for a slow network: it holds the check's request up to 3 s, until
+        // the test lets it answer; once stopped, it refuses, as an offline network does.
+        TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+        proxy.Start();
+        IWebProxy network = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + ((IPEndPoint)proxy.LocalEndpoint).Port);
+        ManualResetEventSlim answer = new ManualResetEventSlim();
+        Task.Run(() =>
+        {
+            using (Socket held = proxy.AcceptSocket())
+            {
+                answer.Wait(3000);
+                held.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"));
+            }
+        });
+        try
+        {
+            World.Reset("Menu");
+            Conexion conexion = World.Add<Conexion>("Conexion");
+            conexion.guiStyle = new GUIStyle();
+            conexion.bot = World.Hidden("bot");
+            World.Pad("CONECT");
+            Stopwatch wait = Stopwatch.StartNew();
+            World.Run(0.5f);
+            Assert.True(wait.ElapsedMilliseconds < 1000, "the game froze for " + wait.ElapsedMilliseconds + " ms");
+            Assert.False(Conexion.NETs);
+            Assert.True(conexion.bot.activeSelf);
+            Assert.Equal(new[] { "CONNECTING...", "CONNECTING..." }, GUI.drawn.ConvertAll(d => d.Value));
+            Assert.Equal(60, conexion.guiStyle.fontSize);
 
-        conexion.bot.SetActive(false);
-        World.Tap("CONECT", World.Frame);
-        Assert.True(conexion.bot.activeSelf);
-        Assert.False(Conexion.Reini);
+            answer.Set();
+            RunUntil(() => Conexion.NETs);
+            Assert.False(conexion.bot.activeSelf);
+            Assert.Empty(GUI.drawn);
 
-        Conexion.NETs = true;
-        World.Run(World.Frame);
-        Assert.Empty(GUI.drawn);
+            proxy.Stop();
+            World.Tap("CONECT", World.Frame);
+            Assert.False(Conexion.Reini);
+            RunUntil(() => !Conexion.NETs);
+            Assert.True(conexion.bot.activeSelf);
+        }
+        finally
+        {
+            proxy.Stop();
+            WebRequest.DefaultWebProxy = network;
+        }
+    }
+
+    // Frames, up to 5 s of them, while a check runs beside the game; then one more to show its end.
+    private static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            Engine.Frame(World.Frame);
+            Thread.Sleep(10);
+        }
+        Engine.Frame(World.Frame);
     }
 
     [Fact]
