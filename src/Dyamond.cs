@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class Dyamond : MonoBehaviour {
 	private GameObject Person;
+	private bool Cogido;
 	public GameObject Parti;
 	
 	public virtual void Start(){
@@ -10,8 +11,10 @@ public class Dyamond : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerStay(Collider other){
-		// Matches the player by name only; the object is destroyed so it counts once.
-		if(other.name==Person.name) {
+		// Matches the player by name only; Cogido makes it count once, as the destroy waits for
+		// the end of the frame.
+		if(other.name==Person.name && !Cogido) {
+			Cogido = true;
 			Parti.SetActive(true);
 			ANIMA.Diamante++;
 			ANIMA.DiamanteTempo++;

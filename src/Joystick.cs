@@ -30,6 +30,7 @@ public class Joystick : MonoBehaviour
     private Vector2 guiCenter;
     private bool Pausado;
     private bool pus;
+    private bool Muere;
     public GameObject Cam;
 
     public CharacterController Rig;
@@ -143,9 +144,9 @@ public class Joystick : MonoBehaviour
         // No action input is taken while the Menu scene is loaded.
         if (Application.loadedLevelName == "Menu") ANIMA.Action = false;
 
-        // Res is started on every frame while ANIMA.Muerte is true. Resetear inside Res clears the
-        // flag after the 0.4 s fade.
-        if (ANIMA.Muerte == true) StartCoroutine(Res());
+        // Res is started once per death, though ANIMA.Muerte stays true until Resetear inside Res
+        // clears it after the 0.4 s fade.
+        if (ANIMA.Muerte == true && !this.Muere) { this.Muere = true; StartCoroutine(Res()); }
 
         // Potion stocks never exceed 99 for more than a frame. Purchases that overshoot, such as
         // 95 + 10, are cut back here.
@@ -566,6 +567,7 @@ public class Joystick : MonoBehaviour
         Time.timeScale = 1;
         yield return new WaitForSeconds(.4f);
         Resetear();
+        this.Muere = false;
         Application.LoadLevel("Menu");
 
         //////////Reincializar///////

@@ -6,6 +6,7 @@ using System.Collections;
 public class LosaControl : MonoBehaviour
 {
     private GameObject Person;
+    private bool Llega;
     public int IDEscena;
     public GameObject Parti;
 
@@ -15,12 +16,14 @@ public class LosaControl : MonoBehaviour
     }
 
     /// <summary>
-    /// The player is matched by name against the object named Player found at Start.
+    /// The player is matched by name against the object named Player found at Start. Only the
+    /// first touch counts, though the player stays on the tile for many physics steps.
     /// </summary>
     public virtual IEnumerator OnTriggerStay(Collider other)
     {
-        if (other.name == Person.name)
+        if (other.name == Person.name && !Llega)
         {
+            Llega = true;
             ANIMA.EnegiaTempo = ANIMA.Energia;
             ANIMA.Escenas[IDEscena] = 1;
             // Finishing scene 1 also marks scene 0 as done.

@@ -25,10 +25,9 @@ public class bannerS : MonoBehaviour {
 				if(Te.y >= GetComponent<GUITexture>().pixelInset.y)
 				if(Te.y <= GetComponent<GUITexture>().pixelInset.yMax){
 
-						// The page opens on every frame the touch stays inside the rect, not once
-						// per tap.
+						// The page opens once per touch, on its first frame inside the rect.
+						if (Pulsa != gb) Application.OpenURL(WEB);
 						Pulsa = true;
-						Application.OpenURL(WEB);
 						
 					}
 			}
@@ -37,7 +36,7 @@ public class bannerS : MonoBehaviour {
 
 
 		// The banner dims to 0.25 alpha only while exactly one touch is down and it was pressed;
-		// otherwise it returns to full alpha and clears ANIMA.MOV.
+		// otherwise it returns to full alpha, and clears ANIMA.MOV when a press ends.
 		if(Input.touchCount == 1 && Pulsa ==gb) {
 
 			float alpha = 0.25f;
@@ -53,8 +52,8 @@ public class bannerS : MonoBehaviour {
 			myColor.a = alpha;
 			GetComponent<GUITexture>().color = myColor;
 
+			if (Pulsa == gb) ANIMA.MOV = 0;
 			Pulsa = false;
-			ANIMA.MOV = 0;
 		}
 
 
