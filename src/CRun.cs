@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class CRun : MonoBehaviour {
 	private GUIText red {
-		get { return (GUIText)GetComponent(typeof(GUIText)); }
+		get { return GetComponent<GUIText>(); }
 	}
 	
 	public virtual void Start(){

@@ -14,7 +14,7 @@ public class EsperaMusica : MonoBehaviour {
 			// Set before the wait so that coroutines started in later frames skip playing.
 			ANIMA.MUSICA = true;
 			yield return new WaitForSeconds(0.4f);
-				((AudioSource)GetComponent(typeof(AudioSource))).Play();
+				GetComponent<AudioSource>().Play();
 		}
 	}
 }

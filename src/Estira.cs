@@ -4,11 +4,11 @@ using UnityEngine;
 public class Estira : MonoBehaviour {
 	public virtual void Start(){
 		int s0 = 0;
-		Color c0 = ((GUITexture)GetComponent(typeof(GUITexture))).color;
+		Color c0 = GetComponent<GUITexture>().color;
 		// Starts fully transparent while the inset is rescaled, so the unscaled layout is never
 		// drawn.
 		c0.a=s0;
-		((GUITexture)GetComponent(typeof(GUITexture))).color=c0;
+		GetComponent<GUITexture>().color=c0;
 
 		// Width and x scale against 800 pixels and height and y against 480; each change is
 		// written back because pixelInset is a copy.
@@ -36,8 +36,8 @@ public class Estira : MonoBehaviour {
 	public virtual void Update(){
 		// Alpha becomes 1 from the first Update onward and is rewritten every frame.
 		int s1 = 1;
-		Color c1 = ((GUITexture)GetComponent(typeof(GUITexture))).color;
+		Color c1 = GetComponent<GUITexture>().color;
 		c1.a=s1;
-		((GUITexture)GetComponent(typeof(GUITexture))).color=c1;
+		GetComponent<GUITexture>().color=c1;
 	}
 }

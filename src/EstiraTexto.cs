@@ -11,20 +11,20 @@ public class EstiraTexto : MonoBehaviour {
 	/// drops fractions.
 	/// </summary>
 	public virtual void Start () {
-		((GUIText)GetComponent(typeof(GUIText))).fontSize = Screen.width * ((GUIText)GetComponent(typeof(GUIText))).fontSize / 800;
+		GetComponent<GUIText>().fontSize = Screen.width * GetComponent<GUIText>().fontSize / 800;
 		
-		Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+		Vector2 offset = GetComponent<GUIText>().pixelOffset;
 		offset.x = offset.x * Screen.width / 800;
-		((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+		GetComponent<GUIText>().pixelOffset = offset;
 		
-		offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+		offset = GetComponent<GUIText>().pixelOffset;
 		offset.y = offset.y * Screen.height / 480;
-		((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+		GetComponent<GUIText>().pixelOffset = offset;
 	}
 	
 	public virtual void Update () {
 		// Clearing the text every frame hides the tip while tips are disabled.
-		if(!ANIMA.Texto) ((GUIText)GetComponent(typeof(GUIText))).text = "";
+		if(!ANIMA.Texto) GetComponent<GUIText>().text = "";
 		else
 		{
 			// ANIMA.zi stays true once set here, so while tips stay enabled only one tip is
@@ -44,13 +44,13 @@ public class EstiraTexto : MonoBehaviour {
 	public virtual IEnumerator lectura () {
 		i = UnityEngine.Random.Range(0,7);
 		
-		if(i == 0) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones ROJAS para incrementar la velocidad unos segundos.";
-		if(i == 1) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones VERDES para incrementar la altura de los saltos unos segundos.";
-		if(i == 2) ((GUIText)GetComponent(typeof(GUIText))).text = "Consigue pociones AZULES para recuperar la energia por completo.";
-		if(i == 3) ((GUIText)GetComponent(typeof(GUIText))).text = "Las Monedas y los Diamantes los puedes vender en la Tienda Runner para obtener MEJORAS.";
-		if(i == 4) ((GUIText)GetComponent(typeof(GUIText))).text = "Llega a la Meta con el máximo de energía, obtendrás más monedas extras.";
-		if(i == 5) ((GUIText)GetComponent(typeof(GUIText))).text = "Cada POCIÓN que compres, podrás usarla cuando quieras durante la carrera.";
-		if(i == 6) ((GUIText)GetComponent(typeof(GUIText))).text = "Corre sin mirar atrás antes de que te de caza el CENTINELA de cada Nivel.";
+		if(i == 0) GetComponent<GUIText>().text = "Consigue pociones ROJAS para incrementar la velocidad unos segundos.";
+		if(i == 1) GetComponent<GUIText>().text = "Consigue pociones VERDES para incrementar la altura de los saltos unos segundos.";
+		if(i == 2) GetComponent<GUIText>().text = "Consigue pociones AZULES para recuperar la energia por completo.";
+		if(i == 3) GetComponent<GUIText>().text = "Las Monedas y los Diamantes los puedes vender en la Tienda Runner para obtener MEJORAS.";
+		if(i == 4) GetComponent<GUIText>().text = "Llega a la Meta con el máximo de energía, obtendrás más monedas extras.";
+		if(i == 5) GetComponent<GUIText>().text = "Cada POCIÓN que compres, podrás usarla cuando quieras durante la carrera.";
+		if(i == 6) GetComponent<GUIText>().text = "Corre sin mirar atrás antes de que te de caza el CENTINELA de cada Nivel.";
 		
 		// The wait ends the coroutine after five seconds.
 		yield return new WaitForSeconds(5);

@@ -65,7 +65,7 @@ public class Joystick : MonoBehaviour
         scaledInset.y = scaledInset.y * Screen.height / 480;
         this.GetComponent<GUITexture>().pixelInset = scaledInset;
         this.Sonido1 = GameObject.Find("Sonido1");
-        this.gui = ((GUITexture)(this.GetComponent(typeof(GUITexture))));
+        this.gui = this.GetComponent<GUITexture>();
         this.defaultRect = this.gui.pixelInset;
         // A GUITexture draws its pixelInset offset from its transform position in viewport units.
         // That offset is folded into defaultRect in pixels, and the transform is then zeroed below
@@ -82,7 +82,7 @@ public class Joystick : MonoBehaviour
         if (this.touchPad)
         {
             // Without a texture the touch zone keeps its Inspector value.
-            if (((bool)(this.gui.texture))) this.touchZone = this.defaultRect;
+            if (this.gui.texture) this.touchZone = this.defaultRect;
         }
         else
         {
@@ -128,7 +128,7 @@ public class Joystick : MonoBehaviour
 
     public virtual bool IsFingerDown()
     {
-        return ((bool)(this.lastFingerId != -1));
+        return this.lastFingerId != -1;
     }
 
     /// <summary>
@@ -158,7 +158,7 @@ public class Joystick : MonoBehaviour
         {
             // The list is shared by all instances and built once. Disable clears the flag so the
             // next Update rebuilds it without inactive joysticks.
-            joysticks = (Joystick[])((UnityEngine.Object[])(FindObjectsOfType(typeof(Joystick))));
+            joysticks = (Joystick[])FindObjectsOfType(typeof(Joystick));
             enumeratedJoysticks = true;
         }
 
@@ -184,7 +184,7 @@ public class Joystick : MonoBehaviour
                 {
                     if (this.touchZone.Contains(touch.position)) shouldLatchFinger = true;
                 }
-                else if (((bool)(((GUIElement)this.gui).HitTest(((Vector3)(touch.position)))))) shouldLatchFinger = true;
+                else if (this.gui.HitTest(touch.position)) shouldLatchFinger = true;
 
 
                 // Latches when nothing is held or a different finger lands inside. Re-latching the
@@ -220,20 +220,20 @@ public class Joystick : MonoBehaviour
                                 // object in the scene silently drops its action.
                                 if (this.gameObject.name == "PN (1)")
                                 {
-                                    ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                    this.GetComponent<AudioSource>().Play();
                                     screen.btn = 0;
                                     pus = true;
                                     StartCoroutine(sal());
                                 }
                                 if (this.gameObject.name == "PN (2)")
                                 {
-                                    ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                    this.GetComponent<AudioSource>().Play();
                                     screen.btn = 1;
                                     StartCoroutine(sal());
                                 }
                                 if (this.gameObject.name == "PN (3)")
                                 {
-                                    ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                    this.GetComponent<AudioSource>().Play();
                                     screen.btn = 2;
                                     StartCoroutine(sal());
                                 }
@@ -242,7 +242,7 @@ public class Joystick : MonoBehaviour
                                 {
                                     if (this.gameObject.name == "1PV" || this.gameObject.name == "1PV" || this.gameObject.name == "2PV" || this.gameObject.name == "3PV" || this.gameObject.name == "1PR" || this.gameObject.name == "2PR" || this.gameObject.name == "3PR" || this.gameObject.name == "1PS" || this.gameObject.name == "2PS" || this.gameObject.name == "3PS" || this.gameObject.name == "5R" || this.gameObject.name == "5S" || this.gameObject.name == "5E")
                                     {
-                                        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                        this.GetComponent<AudioSource>().Play();
                                         this.Compra();
 
                                     }
@@ -250,13 +250,13 @@ public class Joystick : MonoBehaviour
 
                                     if (this.gameObject.name == "CONECT")
                                     {
-                                        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                        this.GetComponent<AudioSource>().Play();
                                         Conexion.Reini = true;
                                     }
 
                                     if (this.gameObject.name == "AtrasDiario")
                                     {
-                                        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                        this.GetComponent<AudioSource>().Play();
                                         this.StartCoroutine(this.Conti());
                                     }
 
@@ -266,7 +266,7 @@ public class Joystick : MonoBehaviour
                                         // Energy is refilled to 288 before the save coroutine
                                         // runs.
                                         ANIMA.Energia = 288;
-                                        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                        this.GetComponent<AudioSource>().Play();
                                         this.StartCoroutine(this.Save());
                                     }
                                 }
@@ -274,14 +274,14 @@ public class Joystick : MonoBehaviour
 
                                 if (this.gameObject.name == "Abandonar" || this.gameObject.name == "Atras")
                                 {
-                                    ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                    this.GetComponent<AudioSource>().Play();
                                     this.StartCoroutine(this.Pause4());
                                 }
 
                                 if (this.gameObject.name == "Reintentar")
                                 {
                                     ANIMA.Energia = 288;
-                                    ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                    this.GetComponent<AudioSource>().Play();
 
                                     this.StartCoroutine(this.Save());
                                 }
@@ -292,7 +292,7 @@ public class Joystick : MonoBehaviour
                                 {
                                     if (this.gameObject.name == "Aceptar")
                                     {
-                                        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+                                        this.GetComponent<AudioSource>().Play();
                                         this.StartCoroutine(this.Pause());
                                     }
 
@@ -320,31 +320,31 @@ public class Joystick : MonoBehaviour
 
                                         if (this.gameObject.name == "Comenzar" && ANIMA.Comenzar == false)
                                         {
-                                            ((AudioSource)(this.GetComponent((typeof(AudioSource))))).Play();
+                                            this.GetComponent<AudioSource>().Play();
                                             this.StartCoroutine(Comienzo());
 
                                         }
                                         if (this.gameObject.name == "Diario" && ANIMA.Comenzar == false)
                                         {
-                                            ((AudioSource)(this.GetComponent((typeof(AudioSource))))).Play();
+                                            this.GetComponent<AudioSource>().Play();
                                             StartCoroutine(Conti());
                                         }
 
                                         if (this.gameObject.name == "TiendaRunner" && ANIMA.Comenzar == false)
                                         {
-                                            ((AudioSource)(this.GetComponent((typeof(AudioSource))))).Play();
+                                            this.GetComponent<AudioSource>().Play();
                                             StartCoroutine(Tienda());
                                         }
 
                                         if (this.gameObject.name == "Salir" && ANIMA.Comenzar == false)
                                         {
-                                            ((AudioSource)(this.GetComponent((typeof(AudioSource))))).Play();
+                                            this.GetComponent<AudioSource>().Play();
                                             this.StartCoroutine(this.Pause2());
                                         }
                                         if (this.gameObject.name == "Volver" && ANIMA.Muerte == false)
                                         {
 
-                                            ((AudioSource)(this.GetComponent((typeof(AudioSource))))).Play();
+                                            this.GetComponent<AudioSource>().Play();
                                             this.Pause3();
 
                                         }
@@ -387,7 +387,7 @@ public class Joystick : MonoBehaviour
 
                             int joystickIndex = 0;
                             Joystick[] allJoysticks = Joystick.joysticks;
-                            int joystickCount = ((System.Array)(allJoysticks)).Length;
+                            int joystickCount = allJoysticks.Length;
                             // Other joysticks drop this finger if they held it, so one finger
                             // drives only one control at a time.
                             for (; joystickIndex < joystickCount; joystickIndex++) if ((allJoysticks[joystickIndex] != this)) allJoysticks[joystickIndex].LatchedFinger(touch.fingerId);
@@ -746,7 +746,7 @@ public class Joystick : MonoBehaviour
 
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -769,7 +769,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -792,7 +792,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -816,7 +816,7 @@ public class Joystick : MonoBehaviour
 
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -838,7 +838,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -860,7 +860,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -884,7 +884,7 @@ public class Joystick : MonoBehaviour
 
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
         }
@@ -906,7 +906,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -929,7 +929,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
 
@@ -946,7 +946,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
         }
@@ -961,7 +961,7 @@ public class Joystick : MonoBehaviour
             }
             else
             {
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
         }
@@ -978,13 +978,13 @@ public class Joystick : MonoBehaviour
             else
             {
                 
-                ((AudioSource)(Sonido1.GetComponent(typeof(AudioSource)))).Play();
+                Sonido1.GetComponent<AudioSource>().Play();
                 return;
             }
         }
 
 
-        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+        this.GetComponent<AudioSource>().Play();
 
     }
 
@@ -1035,14 +1035,14 @@ public class Joystick : MonoBehaviour
     public virtual System.Collections.IEnumerator Esperate()
     {
 
-        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+        this.GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(.1f);
         ANIMA.Comenzar = false;
     }
 
     public virtual System.Collections.IEnumerator Esperate2()
     {
-        ((AudioSource)(this.GetComponent(typeof(AudioSource)))).Play();
+        this.GetComponent<AudioSource>().Play();
 
 
         ANIMA.Back = false;
