@@ -14,23 +14,19 @@ private	bool Espera;
 		// This matches by name, so any collider named like the player sinks the rock.
 		if (other.name == Person.name) {
 			
-			Vector3 s;
 			// The rock sinks Velocidad units per physics step, not per second.
-			float a= transform.position.y - Velocidad;
-			s= transform.position;
+			Vector3 pos= transform.position;
 				
-				s.y =a;
-			transform.position=s;
+				pos.y -= Velocidad;
+			transform.position=pos;
 			StartCoroutine (Sonido ());
 		}
 	}
 	
 	public	IEnumerator Sonido () {
-	bool	a;
-	a = true;
 		// Espera keeps overlapping calls from restarting the sound, which plays about one second
 		// at a time.
-		if (Espera == a)yield break;
+		if (Espera)yield break;
 	Espera= true;
 	
 	GetComponent<AudioSource>().enabled=true;

@@ -10,10 +10,8 @@ private	GameObject Person;
 	
 	// Update is called once per frame
 	public	void Update () {
-		bool	a;
-		a = true;
 		// Balls freeze while ANIMA.Muerte is true.
-		if (ANIMA.Muerte == a) return;
+		if (ANIMA.Muerte) return;
 		
 		// This moves along the local x axis at Velocidad/1.3 units per second.
 		gameObject.transform.Translate(Time.deltaTime*Velocidad/1.3f,0,0);

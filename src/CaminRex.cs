@@ -12,17 +12,15 @@ public class CaminRex : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool s = true;
 		// Stops moving once the player has died.
-		if(ANIMA.Muerte==s) return;
+		if(ANIMA.Muerte) return;
 		
 		// Moves down its local Y axis at Velocidad units per second.
 		gameObject.transform.Translate(0, Time.deltaTime * -1 * Velocidad, 0);
 		
-		int s2 = -11;
 		Vector3 pos = gameObject.transform.position;
 		// Pins depth to -11 every frame so translation never drifts it off the play plane.
-		pos.z=s2;
+		pos.z=-11;
 		gameObject.transform.position=pos;
 	}
 	

@@ -10,9 +10,8 @@ public class Carga : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool s = true;
 		// Clears the flag first so that only one load coroutine starts per request.
-		if(ANIMA.Carga==s){
+		if(ANIMA.Carga){
 			ANIMA.Carga=false;
 			StartCoroutine(carg());
 		}

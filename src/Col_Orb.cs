@@ -15,10 +15,9 @@ public class Col_Orb : MonoBehaviour {
 	/// true until CambiaColor ends the cycle.
 	/// </summary>
 	public virtual void Update(){
-		bool activo = true;
-		if(ANIMA.Col==activo) this.CambiaColor();
+		if(ANIMA.Col) this.CambiaColor();
 		
-		if(ANIMA.Col==activo && !sonando) {
+		if(ANIMA.Col && !sonando) {
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().Play();
 			sonando=true;

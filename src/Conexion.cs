@@ -37,12 +37,10 @@ public class Conexion :MonoBehaviour
 	
 	public	void Update ()
 	{
-		bool	a;
-		a = true;
 		StartCoroutine (conect());
 		bot.SetActive (!NETs);
 		
-		if (Reini == a) {
+		if (Reini) {
 			Task.Run (() => CheckForInternetConnection ());
 			Reini= false;
 		}

@@ -12,9 +12,8 @@ public class Desactive : MonoBehaviour {
 	public virtual void OnTriggerStay(Collider other){
 		if(other.name==Enemigo.name) {
 			// Lifts that enemy by 0.1 units on each frame it stays in the trigger.
-			float s2 = Enemigo.transform.position.y+0.1f;
 			Vector3 pos = Enemigo.transform.position;
-			pos.y=s2;
+			pos.y+=0.1f;
 			Enemigo.transform.position=pos;
 		}
 	}

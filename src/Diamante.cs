@@ -2,29 +2,27 @@ using UnityEngine;
 
 [System.Serializable]
 public class Diamante : MonoBehaviour {
-	private GUIText red {
+	private GUIText texto {
 		get { return GetComponent<GUIText>(); }
 	}
 	
 	public virtual void Start(){
 		// Scales to the 800x480 design size; font size uses integer division.
-		red.fontSize = Screen.width * red.fontSize/(800);
+		texto.fontSize = Screen.width * texto.fontSize/800;
 		
-		float s1 = (red.pixelOffset.x * Screen.width/(800));
-		Vector2 offset = red.pixelOffset;
-		offset.x = s1;
-		red.pixelOffset = offset;
+		Vector2 offset = texto.pixelOffset;
+		offset.x = offset.x * Screen.width/800;
+		texto.pixelOffset = offset;
 		
-		float s2 = (red.pixelOffset.y * Screen.height/(480));
-		offset = red.pixelOffset;
-		offset.y = s2;
-		red.pixelOffset = offset;
+		offset = texto.pixelOffset;
+		offset.y = offset.y * Screen.height/480;
+		texto.pixelOffset = offset;
 
 
 	}
 	
 	public virtual void Update(){
 		// Shows the running ANIMA.Diamante total every frame.
-		red.text = ANIMA.Diamante.ToString();
+		texto.text = ANIMA.Diamante.ToString();
 	}
 }

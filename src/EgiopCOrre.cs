@@ -14,8 +14,7 @@ public class EgiopCOrre : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool s = true;
-		if(ANIMA.Muerte==s) return;
+		if(ANIMA.Muerte) return;
 		
 		// Moves along local X at Velocidad/1.4 per second, which is slower than EnegCorre's
 		// divisor of 1.1.
@@ -23,9 +22,8 @@ public class EgiopCOrre : MonoBehaviour {
 		
 		// Follows the player's height with a smoothing time of Retraso*2, so a larger Retraso
 		// means a lazier chase; velocity.y carries state between frames.
-		float s2 = Mathf.SmoothDamp(thisTransform.position.y, Person.position.y, ref velocity.y, Retraso*2);
 		Vector3 pos = thisTransform.position;
-		pos.y=s2;
+		pos.y=Mathf.SmoothDamp(pos.y, Person.position.y, ref velocity.y, Retraso*2);
 		thisTransform.position=pos;
 	}
 }

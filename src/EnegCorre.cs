@@ -13,16 +13,14 @@ public class EnegCorre : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool s = true;
-		if(ANIMA.Muerte==s) return;
+		if(ANIMA.Muerte) return;
 		
 		// Dividing by 1.1 makes it run slightly slower than Velocidad.
 		gameObject.transform.Translate((Time.deltaTime * Velocidad) / 1.1f, 0, 0);
 		
 		// Tracks the player's height with a fixed 0.3-second smoothing time.
-		float s2 = Mathf.SmoothDamp(thisTransform.position.y, Person.position.y, ref velocity.y, 0.3f);
 		Vector3 pos = thisTransform.position;
-		pos.y=s2;
+		pos.y=Mathf.SmoothDamp(pos.y, Person.position.y, ref velocity.y, 0.3f);
 		thisTransform.position=pos;
 	}
 }

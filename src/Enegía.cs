@@ -7,24 +7,20 @@ public class Enegía : MonoBehaviour {
 	public virtual void Start(){
 		// Scales the inset to the 800x480 design size; each field is written back separately
 		// because pixelInset returns a copy.
-		float s1 = Screen.width*GetComponent<GUITexture>().pixelInset.width/(800);
 		Rect r1 = GetComponent<GUITexture>().pixelInset;
-		r1.width=s1;
+		r1.width=Screen.width*r1.width/800;
 		GetComponent<GUITexture>().pixelInset=r1;
 
-		float s2 = Screen.height*GetComponent<GUITexture>().pixelInset.height/(480);
 		Rect r2 = GetComponent<GUITexture>().pixelInset;
-		r2.height=s2;
+		r2.height=Screen.height*r2.height/480;
 		GetComponent<GUITexture>().pixelInset=r2;
 
-		float s3 = GetComponent<GUITexture>().pixelInset.x * Screen.width/(800);
 		Rect r3 = GetComponent<GUITexture>().pixelInset;
-		r3.x=s3;
+		r3.x=r3.x * Screen.width/800;
 		GetComponent<GUITexture>().pixelInset=r3;
 
-		float s4 = GetComponent<GUITexture>().pixelInset.y * Screen.height/(480);
 		Rect r4 = GetComponent<GUITexture>().pixelInset;
-		r4.y=s4;
+		r4.y=r4.y * Screen.height/480;
 		GetComponent<GUITexture>().pixelInset=r4;
 
 		// Keeps the full scaled width, which maps to energy 288.
@@ -37,10 +33,8 @@ public class Enegía : MonoBehaviour {
 
 		// Width is proportional to energy over 288, so with a = 200 and energy 144 the bar is 100
 		// wide; energy above 288 makes it wider than full.
-		float s1 = (a*ANIMA.Energia/(288));
-
 		Rect r1 = GetComponent<GUITexture>().pixelInset;
-		r1.width=s1;
+		r1.width=a*ANIMA.Energia/288;
 		GetComponent<GUITexture>().pixelInset=r1;
 	}
 }

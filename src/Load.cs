@@ -37,10 +37,8 @@ public class Load : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag;
-        flag = true;
         // While LOAD stays true, a new carga starts every frame.
-        if (LOAD == flag)
+        if (LOAD)
             StartCoroutine(carga());
     }
 

@@ -8,10 +8,8 @@ public class Roll : MonoBehaviour {
 	}
 	
 	public	void Update () {
-		bool	a;
-		a = true;
 		// The box collider is disabled for as long as ANIMA.Rolls is true.
-		if (ANIMA.Rolls == a) GetComponent<BoxCollider>().enabled = false;
+		if (ANIMA.Rolls) GetComponent<BoxCollider>().enabled = false;
 		else GetComponent<BoxCollider>().enabled = true;
 	}
 }

@@ -15,9 +15,7 @@ public class UsaPocion : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool a = true;
-
-		if (ANIMA.NoPoteri==a)
+		if (ANIMA.NoPoteri)
 			return; 
 		
 		if(ANIMA.VitalPocion == 1 && gameObject.name == "Energia")

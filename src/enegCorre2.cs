@@ -18,9 +18,7 @@ public class enegCorre2 : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		bool a = true;
-
-		if(ANIMA.Muerte == a)
+		if(ANIMA.Muerte)
 			return;
 
 		
