@@ -26,7 +26,7 @@ public class ANIMA : MonoBehaviour {
 	public static bool Rolls;
 	public static bool Salvar;
 	public static bool Texto;
-	public static bool zi;
+	public static bool TextoElegido;
 
 	public static int CEnergia;
 	public static int CRun;

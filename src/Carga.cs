@@ -190,7 +190,7 @@ public class Carga : MonoBehaviour {
 		// frame; it resets the fade and text flags.
 		FADE.FadeIO=1;
 		ANIMA.Texto = false;
-		ANIMA.zi=false;
+		ANIMA.TextoElegido=false;
 	}
 	
 }

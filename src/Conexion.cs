@@ -14,7 +14,7 @@ public class Conexion :MonoBehaviour
 	/// it.
 	/// </summary>
 	static	public	bool	Reini= false;
-	bool	con;
+	bool	comprobando;
 	public	GameObject bot;
 	
 	public	bool CheckForInternetConnection ()
@@ -79,14 +79,14 @@ public class Conexion :MonoBehaviour
 	
 	
 	/// <summary>
-	/// The con flag means at most one check runs per 40 seconds, even though Update starts this
-	/// every frame.
+	/// The comprobando flag means at most one check runs per 40 seconds, even though Update starts
+	/// this every frame.
 	/// </summary>
 	public	IEnumerator conect () {
-		if (con == false) {
+		if (comprobando == false) {
 		
 		
-		con = true;
+		comprobando = true;
 		
 		Task check = Task.Run (() => CheckForInternetConnection ());
 		while (!check.IsCompleted) yield return null;
@@ -94,6 +94,6 @@ public class Conexion :MonoBehaviour
 		
 		
 		
-		con = false;}
+		comprobando = false;}
 	}	
 }

@@ -8,11 +8,11 @@ public class DestroyContact : MonoBehaviour {
 	/// <summary>
 	/// This destroys any collider's object that stays inside this trigger, with no filter.
 	/// </summary>
-	public	void OnTriggerStay(Collider G) {
+	public	void OnTriggerStay(Collider other) {
 	
 			
 		
 	
-		Destroy(	G.gameObject);
+		Destroy(	other.gameObject);
 	}
 }

@@ -27,11 +27,11 @@ public class EstiraTexto : MonoBehaviour {
 		if(!ANIMA.Texto) GetComponent<GUIText>().text = "";
 		else
 		{
-			// ANIMA.zi stays true once set here, so while tips stay enabled only one tip is
-			// chosen, not one per frame.
-			if(!ANIMA.zi)
+			// ANIMA.TextoElegido stays true once set here, so while tips stay enabled only one tip
+			// is chosen, not one per frame.
+			if(!ANIMA.TextoElegido)
 			{
-				ANIMA.zi = true;
+				ANIMA.TextoElegido = true;
 				StartCoroutine(lectura());
 			}
 		}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class Nodestruir : MonoBehaviour {
-	static public	bool no;
+	static public	bool Sonando;
 
 
 	
@@ -13,10 +13,10 @@ public class Nodestruir : MonoBehaviour {
 	public	void Update () {
 		// The static flag means only the first instance that updates plays its audio and survives
 		// scene loads.
-		if (no == false) {
+		if (Sonando == false) {
 			gameObject.GetComponent<AudioSource>().Play();
 			DontDestroyOnLoad(this.gameObject);
-			no= true;
+			Sonando= true;
 		}
 	} 
 }

@@ -5,7 +5,7 @@ using System.Collections;
 public class musica : MonoBehaviour
 {
     [System.NonSerialized]
-    public static bool fh = false;
+    public static bool Sonando = false;
 
     public musica()
     {
@@ -15,9 +15,9 @@ public class musica : MonoBehaviour
     {
         yield return new WaitForSeconds(2);
         // The static flag survives scene loads, so only the first instance plays and is kept.
-        if (!musica.fh)
+        if (!musica.Sonando)
         {
-            musica.fh = true;
+            musica.Sonando = true;
             GetComponent<AudioSource>().Play();
             Object.DontDestroyOnLoad(gameObject);
         }

@@ -28,7 +28,7 @@ static class World
         FADE.FadeIO = 1;
         Conexion.NETs = Conexion.Reini = false;
         screen.btn = 0;
-        musica.fh = Nodestruir.no = false;
+        musica.Sonando = Nodestruir.Sonando = false;
         typeof(Joystick).GetField("enumeratedJoysticks", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
     }
 
