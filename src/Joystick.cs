@@ -240,7 +240,7 @@ public class Joystick : MonoBehaviour
                                 // Shop and save buttons act only while FADE.Alfa is exactly 0.
                                 if (FADE.Alfa == 0)
                                 {
-                                    if (this.gameObject.name == "1PV" || this.gameObject.name == "1PV" || this.gameObject.name == "2PV" || this.gameObject.name == "3PV" || this.gameObject.name == "1PR" || this.gameObject.name == "2PR" || this.gameObject.name == "3PR" || this.gameObject.name == "1PS" || this.gameObject.name == "2PS" || this.gameObject.name == "3PS" || this.gameObject.name == "5R" || this.gameObject.name == "5S" || this.gameObject.name == "5E")
+                                    if (this.gameObject.name == "1PV" || this.gameObject.name == "2PV" || this.gameObject.name == "3PV" || this.gameObject.name == "1PR" || this.gameObject.name == "2PR" || this.gameObject.name == "3PR" || this.gameObject.name == "1PS" || this.gameObject.name == "2PS" || this.gameObject.name == "3PS" || this.gameObject.name == "5R" || this.gameObject.name == "5S" || this.gameObject.name == "5E")
                                     {
                                         this.GetComponent<AudioSource>().Play();
                                         this.Compra();

@@ -9,14 +9,12 @@ public class Monedas : MonoBehaviour
         // Scales from an 800x480 layout; a size-20 font on a 1600-wide screen becomes 40,
         // truncated to an integer.
         GetComponent<GUIText>().fontSize = Screen.width * GetComponent<GUIText>().fontSize / 800;
-        float offsetX = GetComponent<GUIText>().pixelOffset.x * Screen.width / 800;
         Vector2 offset = GetComponent<GUIText>().pixelOffset;
-        offset.x = offsetX;
+        offset.x = offset.x * Screen.width / 800;
         GetComponent<GUIText>().pixelOffset = offset;
         // The y offset uses screen height, not width, so the offset follows the aspect ratio.
-        float offsetY = GetComponent<GUIText>().pixelOffset.y * Screen.height / 480;
         offset = GetComponent<GUIText>().pixelOffset;
-        offset.y = offsetY;
+        offset.y = offset.y * Screen.height / 480;
         GetComponent<GUIText>().pixelOffset = offset;
     }
 

@@ -9,13 +9,11 @@ public class PEscudo : MonoBehaviour
         // Font size and offsets are rescaled from an 800x480 layout, with integer truncation of
         // the font size.
         GetComponent<GUIText>().fontSize = Screen.width * GetComponent<GUIText>().fontSize / 800;
-        float offsetX = GetComponent<GUIText>().pixelOffset.x * Screen.width / 800;
         Vector2 offset = GetComponent<GUIText>().pixelOffset;
-        offset.x = offsetX;
+        offset.x = offset.x * Screen.width / 800;
         GetComponent<GUIText>().pixelOffset = offset;
-        float offsetY = GetComponent<GUIText>().pixelOffset.y * Screen.height / 480;
         offset = GetComponent<GUIText>().pixelOffset;
-        offset.y = offsetY;
+        offset.y = offset.y * Screen.height / 480;
         GetComponent<GUIText>().pixelOffset = offset;
     }
 

@@ -8,13 +8,11 @@ public class PRun : MonoBehaviour
     {
         // Rescales the font and offset from an 800x480 reference to the current screen.
         GetComponent<GUIText>().fontSize = Screen.width * GetComponent<GUIText>().fontSize / 800;
-        float offsetX = GetComponent<GUIText>().pixelOffset.x * Screen.width / 800;
         Vector2 offset = GetComponent<GUIText>().pixelOffset;
-        offset.x = offsetX;
+        offset.x = offset.x * Screen.width / 800;
         GetComponent<GUIText>().pixelOffset = offset;
-        float offsetY = GetComponent<GUIText>().pixelOffset.y * Screen.height / 480;
         offset = GetComponent<GUIText>().pixelOffset;
-        offset.y = offsetY;
+        offset.y = offset.y * Screen.height / 480;
         GetComponent<GUIText>().pixelOffset = offset;
     }
 

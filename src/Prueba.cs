@@ -15,21 +15,17 @@ public class Prueba : MonoBehaviour
         Person = GameObject.Find("Player").transform;
         // Scales the inset from a 1920x1080 layout; a 300-pixel width becomes 200 on a 1280-wide
         // screen.
-        float width = Screen.width * GetComponent<GUITexture>().pixelInset.width / 1920;
         Rect inset = GetComponent<GUITexture>().pixelInset;
-        inset.width = width;
+        inset.width = Screen.width * inset.width / 1920;
         GetComponent<GUITexture>().pixelInset = inset;
-        float height = Screen.height * GetComponent<GUITexture>().pixelInset.height / 1080;
         inset = GetComponent<GUITexture>().pixelInset;
-        inset.height = height;
+        inset.height = Screen.height * inset.height / 1080;
         GetComponent<GUITexture>().pixelInset = inset;
-        float x = GetComponent<GUITexture>().pixelInset.x * Screen.width / 1920;
         inset = GetComponent<GUITexture>().pixelInset;
-        inset.x = x;
+        inset.x = inset.x * Screen.width / 1920;
         GetComponent<GUITexture>().pixelInset = inset;
-        float y = GetComponent<GUITexture>().pixelInset.y * Screen.height / 1080;
         inset = GetComponent<GUITexture>().pixelInset;
-        inset.y = y;
+        inset.y = inset.y * Screen.height / 1080;
         GetComponent<GUITexture>().pixelInset = inset;
     }
 

@@ -24,15 +24,13 @@ public class SmoothFollow2D : MonoBehaviour
   public virtual void Update()
   {
     // X and y are damped separately; z never changes.
-    float newX = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
     Vector3 position = thisTransform.position;
-    position.x = newX;
+    position.x = Mathf.SmoothDamp(position.x, target.position.x, ref velocity.x, smoothTime);
     thisTransform.position = position;
 
     // Each axis reaches the target in roughly smoothTime seconds.
-    float newY = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
     position = thisTransform.position;
-    position.y = newY;
+    position.y = Mathf.SmoothDamp(position.y, target.position.y, ref velocity.y, smoothTime);
     thisTransform.position = position;
   }
 
